@@ -319,14 +319,14 @@ namespace TCP_TestTool {
       if (tcpClient != null) {
         try {
           // Shutdown and Close can throw on a socket that never connected, and those errors are
-          // ignored. The state returns to Idle only when a socket existed.
+          // ignored.
           tcpClient.Shutdown(SocketShutdown.Both);
           tcpClient.Close(CloseTimeout);
         }
         catch (Exception) {};
         tcpClient = null;
-        clientState = SocketState.Idle;
       }
+      clientState = SocketState.Idle;
       tmrStatus.Enabled = false;
       tmrConnection.Enabled = false;
       cmdConnect.Text = "&Connect";
@@ -862,8 +862,8 @@ namespace TCP_TestTool {
           clientState = SocketState.HostResolved;
           tcpClient = new Socket(endPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
           try {
-            tcpClient.BeginConnect(endPoint, CliConnectCallback, this);
             clientState = SocketState.Connecting;
+            tcpClient.BeginConnect(endPoint, CliConnectCallback, this);
           }
           catch (SocketException) {
             tcpClient = null;
@@ -874,7 +874,7 @@ namespace TCP_TestTool {
           clientState = SocketState.ConnectionFailed;
         }
         TcpStatus();
-        if (clientState != SocketState.ConnectionFailed) {
+        if (clientState != SocketState.Idle) {
           cmdConnect.Text = "&Disconnect";
           cmdConnect.Tag = "1";
           // tmrStatus refreshes the status every 250 ms until OnCliConnect turns it off.

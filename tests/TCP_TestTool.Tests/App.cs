@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -63,6 +64,20 @@ namespace TCP_TestTool.Tests {
         Raise(Get<TextBox>(box), "OnKeyPress", new KeyPressEventArgs(c));
     }
 
+    // Connects the client pane to a new peer on loopback and returns the peer's socket.
+    public Socket ConnectClient() {
+      TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+      listener.Start();
+      Get<TextBox>("txtRemotePort").Text = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+      Get<Button>("cmdConnect").PerformClick();
+      // OnCliConnect stops the status timer once the connection is made.
+      Until(() => Text("lblStatus") == "Connected" && !Get<System.Windows.Forms.Timer>("tmrStatus").Enabled);
+      Assert.Equal("Connected", Text("lblStatus"));
+      Socket peer = listener.AcceptSocket();
+      listener.Stop();
+      return peer;
+    }
+
     // Pumps the form's messages until the condition holds or five seconds pass.
     public static bool Until(Func<bool> condition) {
       DateTime end = DateTime.Now.AddSeconds(5);
@@ -78,14 +93,16 @@ namespace TCP_TestTool.Tests {
       Until(() => DateTime.Now >= end);
     }
 
-    // Reads what a peer socket received within the time limit, pumping the form meanwhile.
+    // Reads what a peer socket receives until it has the expected length, the other end closes or
+    // the time limit passes, pumping the form meanwhile.
     public static string Read(Socket peer, int expected) {
       string s = "";
       byte[] buffer = new byte[1024];
       Until(() => {
+        bool closed = peer.Poll(0, SelectMode.SelectRead) && peer.Available == 0;
         while (peer.Available > 0)
           s += new string(buffer.Take(peer.Receive(buffer)).Select(b => (char)b).ToArray());
-        return s.Length >= expected;
+        return s.Length >= expected || closed;
       });
       return s;
     }
