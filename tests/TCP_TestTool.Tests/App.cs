@@ -78,6 +78,18 @@ namespace TCP_TestTool.Tests {
       return peer;
     }
 
+    // Connects a new peer to the server pane on loopback.
+    public static Socket Peer(int port) {
+      Socket peer = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+      peer.Connect(IPAddress.Loopback, port);
+      return peer;
+    }
+
+    // The peer as the server pane names it: "address/port".
+    public static string Name(Socket peer) {
+      return "127.0.0.1/" + ((IPEndPoint)peer.LocalEndPoint).Port;
+    }
+
     // Pumps the form's messages until the condition holds or five seconds pass.
     public static bool Until(Func<bool> condition) {
       DateTime end = DateTime.Now.AddSeconds(5);
