@@ -780,7 +780,7 @@ namespace TCP_TestTool {
         str = ((ListBox)ActiveControl).Text;
       if (str.Length > 0)
         Clipboard.SetText(str);
-      copyToolStripMenuItem.Enabled = true;
+      pasteToolStripMenuItem.Enabled = true;
     }
 
     // Edit -> Paste -> Click ***************************************************
@@ -1064,11 +1064,11 @@ namespace TCP_TestTool {
       RadioButton optHex = index == 0 ? this.optHex : this.optHex2;
       RadioButton optBinary = index == 0 ? this.optBinary : this.optBinary2;
 
-      if (lstDataLog.Items.Count > 0)
+      if (lstDataLog.SelectedIndex >= 0)
         tempData[index] = lstDataLog.Text.Substring(1, 3);
       if (tempData[index] == "<- " || tempData[index] == "=> ")
         txtInputData.Text = "";
-      if (lstDataLog.Items.Count > 0) 
+      if (lstDataLog.SelectedIndex >= 0) 
         tempData[index] = lstDataLog.Text.Substring(lstDataLog.Text.IndexOf("} ") + 2);
       string tmp = tempData[index];
       if (optASCII.Checked) {                                      // ASCII selected
