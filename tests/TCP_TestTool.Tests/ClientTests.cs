@@ -66,13 +66,17 @@ namespace TCP_TestTool.Tests {
         Assert.Equal("-> {localhost} 41 42 43", app.LastLog("lstDataLog"));
         Assert.Equal("Bytes Sent: 7  ", app.Status("tsslTBS"));
 
-        app.Get<TextBox>("txtOutputData").Text = "414 2";
-        app.Get<Button>("cmdSend").PerformClick();
-        Assert.True(App.Until(() => app.Dialogs.Count == 2));
+        foreach (string bad in new[] { "414 2", "4" }) {
+          app.Get<TextBox>("txtOutputData").Text = bad;
+          app.Get<Button>("cmdSend").PerformClick();
+        }
+        Assert.Equal(3, app.Dialogs.Count);
         Assert.StartsWith("Error in Hex data...", app.Dialogs[1]);
-        App.Pump(300);
-        Assert.Equal(0, peer.Available);
-        Assert.Equal("Bytes Sent: 7  ", app.Status("tsslTBS"));
+        Assert.StartsWith("Error in Hex data...", app.Dialogs[2]);
+        app.Get<TextBox>("txtOutputData").Text = "44";
+        app.Get<Button>("cmdSend").PerformClick();
+        Assert.Equal("D", App.Read(peer, 1));
+        Assert.Equal("Bytes Sent: 8  ", app.Status("tsslTBS"));
       }
     }
 
