@@ -1135,10 +1135,11 @@ namespace TCP_TestTool {
           int idx = 0;
           if (idxEnd > 1 && int.TryParse(str.Substring(1, idxEnd - 1), out idx) && tcpServer[idx] != null) {
             try {
-              if (idx > 0)
-                tcpServer[idx].Shutdown(SocketShutdown.Both);
-              tcpServer[idx].Close(CloseTimeout);
+              Socket sock = tcpServer[idx];
               tcpServer[idx] = null;
+              if (idx > 0)
+                sock.Shutdown(SocketShutdown.Both);
+              sock.Close(CloseTimeout);
               totalServerBytesSent[idx] = 0;
               totalServerBytesReceived[idx] = 0;
               // Called directly, since this handler already runs on the UI thread.

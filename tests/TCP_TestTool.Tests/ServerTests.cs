@@ -101,6 +101,9 @@ namespace TCP_TestTool.Tests {
         Assert.StartsWith("Warning!: Terminate this connection?", app.Dialogs[1]);
         Assert.Empty(list.Items);
         Assert.True(peer.Poll(2000000, SelectMode.SelectRead) && peer.Available == 0);
+        // The pending receive ends with the socket; its callback finds the slot empty and shows no error.
+        App.Pump(500);
+        Assert.Equal(2, app.Dialogs.Count);
       }
     }
 
