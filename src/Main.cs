@@ -84,8 +84,7 @@ namespace TCP_TestTool {
     protected string[]                inputSuffix = { "", "" };          // text added to log via check box inputs
     protected string[]                outputSuffix = { "", "" };         // text added to log via check box outputs
     /// <summary>
-    /// The callbacks end operations through these fields, so each must always hold the operation
-    /// currently pending.
+    /// Each holds the operation most recently started; the callbacks end the one they are handed.
     /// </summary>
     protected IAsyncResult            asyncAR, asyncRR;                  // asynchronous accept and receive results
     protected string                  localSrvIP;                        // local server IP address
@@ -166,7 +165,7 @@ namespace TCP_TestTool {
           acceptEvent.Reset();
           asyncAR = tcpServer[0].BeginAccept(AcctCallback, this);
           if (asyncAR.CompletedSynchronously)
-            AcctCallback(asyncAR);
+            AcceptCallback(asyncAR);
           // Reads the bound endpoint from the socket rather than the requested one, so the label
           // shows the port actually in use.
           UpdateLblLocalIP((IPEndPoint)tcpServer[0].LocalEndPoint);
@@ -226,12 +225,13 @@ namespace TCP_TestTool {
         if (index == 0) {
           try {
             tcpClient.Send(HexConversion.GetBytesFromString(ref buff));// * send characters array 
+            // The totals add buff.Length, which includes any CR or LF appended above, once the
+            // send has succeeded.
+            totalBytesSent += buff.Length;
           }
           catch (SocketException) {
             TcpTerminate();
           }
-          // The totals add buff.Length, which includes any CR or LF appended above.
-          totalBytesSent += buff.Length;
           UpdateStatusBar();
         }
         else { 
@@ -241,9 +241,9 @@ namespace TCP_TestTool {
               && tcpServer[tmp] != null) {
             try {
               tcpServer[tmp].Send(HexConversion.GetBytesFromString(ref buff));
+              totalServerBytesSent[tmp] += buff.Length;
             }
             catch (SocketException) { }
-            totalServerBytesSent[tmp] += buff.Length;
             ServerUpdateStatusBar();
           }
         }
@@ -318,9 +318,9 @@ namespace TCP_TestTool {
       tmrStatus.Enabled = true;
       if (tcpClient != null) {
         try {
-          // Shutdown and Close can throw on a socket that never connected, and those errors are
-          // ignored.
-          tcpClient.Shutdown(SocketShutdown.Both);
+          // Shutdown throws on a socket that never connected or was reset, and that error is
+          // ignored so that the socket is still closed.
+          try { tcpClient.Shutdown(SocketShutdown.Both); } catch (SocketException) { }
           tcpClient.Close(CloseTimeout);
         }
         catch (Exception) {};
@@ -367,7 +367,7 @@ namespace TCP_TestTool {
         // on must be spaces. "41 42 43" passes. "414 2" fails at position 2, and characters 0 to 2
         // are selected. A text of exactly two characters passes without any check, and a shorter
         // one fails.
-        for (int i = 2, n = buff.Length; i < n - 2 && result == true; i += 3) { 
+        for (int i = 2, n = buff.Length; i < n && result == true; i += 3) { 
           if (buff[i] != ' ') {
             txtOutputData.Select(i - 2, 3);
             txtOutputData.Focus();
@@ -410,7 +410,10 @@ namespace TCP_TestTool {
     // TCP acception callbacks **************************************************
     public static void AcctCallback(IAsyncResult ar) {
       // The static callbacks get the form back from AsyncState, which is passed as this when the
-      // operation is started.
+      // operation is started. The framework also calls them for an operation that completed
+      // synchronously; its starter handles that one itself.
+      if (ar.CompletedSynchronously)
+        return;
       Main self = (Main)ar.AsyncState;
       self.AcceptCallback(ar);
     }
@@ -423,16 +426,14 @@ namespace TCP_TestTool {
       acceptEvent.Set();
       if (tcpServer[0] != null && ar.IsCompleted) {
         try {
-          // Ends the accept through the asyncAR field, so it must run before BeginAccept below
-          // replaces that field with the next pending accept.
-          Socket sock = tcpServer[0].EndAccept(asyncAR);
+          Socket sock = tcpServer[0].EndAccept(ar);
           // Once stopListen is set, no new accept is posted, so a listener that is being closed is
           // not re-armed.
           if (!stopListen) {
             acceptEvent.Reset();
             asyncAR = tcpServer[0].BeginAccept(AcctCallback, this);
             if (asyncAR.CompletedSynchronously)
-              AcctCallback(asyncAR);
+              AcceptCallback(asyncAR);
           }
           int index = 1;
           // Takes the first free slot in 1..250. When all slots are taken, the accepted socket is
@@ -446,7 +447,7 @@ namespace TCP_TestTool {
             rcvState.AsyncRR = tcpServer[index].BeginReceive(rcvState.RecvBuff, 0, rcvState.RecvBuff.Length,
                                                       SocketFlags.None, RecvCallback, rcvState);
             if (rcvState.AsyncRR.CompletedSynchronously)
-              RecvCallback(rcvState.AsyncRR);
+              ReceiveCallback(rcvState.AsyncRR);
             Object[] param = { index, false };
             // Invoke runs the list update on the UI thread and blocks this callback until it has
             // finished.
@@ -475,9 +476,14 @@ namespace TCP_TestTool {
       lstCurrentConnections.Items.Clear();
       for (int i = 1; i < tcpServer.Length; i++) {
         if (tcpServer[i] != null) {
-          lstCurrentConnections.Items.Add(string.Format("{{{0}}} {1}/{2}", i,
-                                                        ((IPEndPoint)tcpServer[i].RemoteEndPoint).Address,
-                                                        ((IPEndPoint)tcpServer[i].RemoteEndPoint).Port));
+          // A socket that its receive callback is closing, or that its peer has reset, may have no
+          // remote endpoint left. It is left out; that callback updates the list again.
+          try {
+            lstCurrentConnections.Items.Add(string.Format("{{{0}}} {1}/{2}", i,
+                                                          ((IPEndPoint)tcpServer[i].RemoteEndPoint).Address,
+                                                          ((IPEndPoint)tcpServer[i].RemoteEndPoint).Port));
+          }
+          catch (Exception) { }
         }
       }
       fraCurrentConnections.Text = string.Format("Current connections {0}/250", lstCurrentConnections.Items.Count);
@@ -496,6 +502,8 @@ namespace TCP_TestTool {
 
     // TCP receive callbacks ****************************************************
     public static void RecvCallback(IAsyncResult ar) {
+      if (ar.CompletedSynchronously)
+        return;
       ReceiveState state = (ReceiveState)ar.AsyncState;
       state.Main.ReceiveCallback(ar);
     }
@@ -508,7 +516,7 @@ namespace TCP_TestTool {
       if (sock != null && ar.IsCompleted) {
         bool terminate = true;
         try {
-          int nBytes = sock.EndReceive(state.AsyncRR);
+          int nBytes = sock.EndReceive(ar);
           // EndReceive returning 0 means the peer closed the connection, so terminate stays true
           // and the slot is released.
           if (nBytes > 0) {
@@ -523,7 +531,7 @@ namespace TCP_TestTool {
             state.AsyncRR = sock.BeginReceive(state.RecvBuff, 0, state.RecvBuff.Length, SocketFlags.None,
                                               RecvCallback, state);
             if (state.AsyncRR.CompletedSynchronously)
-              RecvCallback(state.AsyncRR);
+              ReceiveCallback(state.AsyncRR);
             terminate = false;
           }
         }
@@ -539,7 +547,8 @@ namespace TCP_TestTool {
         }
         if (terminate) {
           try {
-            sock.Shutdown(SocketShutdown.Both);
+            // Shutdown throws on a connection the peer has reset; the socket is closed all the same.
+            try { sock.Shutdown(SocketShutdown.Both); } catch (SocketException) { }
             sock.Close(CloseTimeout);
             // Emptying the slot lets the accept callback reuse it. The counters are reset so the
             // next connection in this slot starts from zero.
@@ -593,7 +602,7 @@ namespace TCP_TestTool {
         asyncRR = tcpClient.BeginReceive(recvBuff, 0, recvBuff.Length, SocketFlags.None,
                                          CliReceiveCallback, this);
         if (asyncRR.CompletedSynchronously)
-          CliReceiveCallback(asyncRR);
+          ClientReceiveCallback(asyncRR);
         this.Invoke(onCliConnect);
       }
       catch(ObjectDisposedException) {
@@ -627,6 +636,8 @@ namespace TCP_TestTool {
 
     // Client receive callback **************************************************
     public static void CliReceiveCallback(IAsyncResult ar) {
+      if (ar.CompletedSynchronously)
+        return;
       Main self = (Main)ar.AsyncState;
       self.ClientReceiveCallback(ar);
     }
@@ -635,9 +646,7 @@ namespace TCP_TestTool {
       if (tcpClient != null && ar.IsCompleted) {
         bool terminate = true;
         try {
-          // Ends the receive through the asyncRR field, before that field is replaced by the next
-          // BeginReceive.
-          int nBytes = tcpClient.EndReceive(asyncRR);
+          int nBytes = tcpClient.EndReceive(ar);
           if (nBytes > 0) {
             string str = HexConversion.GetStringFromBytes(recvBuff, 0, nBytes);
             totalBytesReceived += nBytes;
@@ -648,7 +657,7 @@ namespace TCP_TestTool {
             asyncRR = tcpClient.BeginReceive(recvBuff, 0, recvBuff.Length, SocketFlags.None,
                                              CliReceiveCallback, this);
             if (asyncRR.CompletedSynchronously)
-              CliReceiveCallback(asyncRR);
+              ClientReceiveCallback(asyncRR);
             terminate = false;
           }
         }
@@ -856,8 +865,13 @@ namespace TCP_TestTool {
       // The Tag holds "0" while disconnected and "1" while connected or connecting. It selects
       // between connect and disconnect.
       if (cmdConnect.Tag.ToString() == "0") {      // connect requested
+        int port;
+        if (!int.TryParse(txtRemotePort.Text, out port)) {
+          CheckPortAddress();
+          return;
+        }
         clientState = SocketState.ResolvingHost;
-        IPEndPoint endPoint = GetIPEndPoint(txtIPAddress.Text, int.Parse(txtRemotePort.Text));
+        IPEndPoint endPoint = GetIPEndPoint(txtIPAddress.Text, port);
         if (endPoint != null) {
           clientState = SocketState.HostResolved;
           tcpClient = new Socket(endPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
@@ -891,7 +905,7 @@ namespace TCP_TestTool {
 
     // Client IP *****************************************************************
     private void txtIPAddress_TextChanged(object sender, EventArgs ev) {
-      if (txtIPAddress.Text.Length > 0) {
+      if (txtIPAddress.Text.Length > 0 && clientState == SocketState.Connected) {
         cmdSend.Enabled = true;
         ckbAutoSend.Enabled = true;
       }
@@ -1064,11 +1078,11 @@ namespace TCP_TestTool {
       RadioButton optHex = index == 0 ? this.optHex : this.optHex2;
       RadioButton optBinary = index == 0 ? this.optBinary : this.optBinary2;
 
-      if (lstDataLog.SelectedIndex >= 0)
-        tempData[index] = lstDataLog.Text.Substring(1, 3);
+      if (lstDataLog.SelectedIndex >= 0 && lstDataLog.Text.Length >= 3)
+        tempData[index] = lstDataLog.Text.Substring(0, 3);
       if (tempData[index] == "<- " || tempData[index] == "=> ")
         txtInputData.Text = "";
-      if (lstDataLog.SelectedIndex >= 0) 
+      if (lstDataLog.SelectedIndex >= 0 && lstDataLog.Text.Length >= 3) 
         tempData[index] = lstDataLog.Text.Substring(lstDataLog.Text.IndexOf("} ") + 2);
       string tmp = tempData[index];
       if (optASCII.Checked) {                                      // ASCII selected
@@ -1181,7 +1195,7 @@ namespace TCP_TestTool {
             acceptEvent.Reset();
             asyncAR = tcpServer[0].BeginAccept(AcctCallback, this);
             if (asyncAR.CompletedSynchronously)
-              AcctCallback(asyncAR);
+              AcceptCallback(asyncAR);
             UpdateLblLocalIP((IPEndPoint)tcpServer[0].LocalEndPoint);
           }
         }

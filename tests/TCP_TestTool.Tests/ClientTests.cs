@@ -19,6 +19,8 @@ namespace TCP_TestTool.Tests {
         Assert.Equal("Idle", app.Text("lblStatus"));
         Assert.Equal("&Connect", app.Text("cmdConnect"));
         Assert.Equal(0, App.Read(peer, 1).Length);
+        app.Get<TextBox>("txtIPAddress").Text = "127.0.0.1";
+        Assert.False(app.Get<Button>("cmdSend").Enabled || app.Get<CheckBox>("ckbAutoSend").Enabled);
       }
     }
 
@@ -42,6 +44,11 @@ namespace TCP_TestTool.Tests {
         app.Get<Button>("cmdConnect").PerformClick();
         Assert.True(App.Until(() => app.Dialogs.Count == 4 && app.Text("lblStatus") == "Idle"));
         Assert.StartsWith("Client Connect Callback Error!", app.Dialogs[3]);
+        Assert.Equal("&Connect", app.Text("cmdConnect"));
+
+        app.Get<TextBox>("txtRemotePort").Text = "";
+        app.Get<Button>("cmdConnect").PerformClick();
+        Assert.StartsWith("Ilegal Port Setting", app.Dialogs[4]);
         Assert.Equal("&Connect", app.Text("cmdConnect"));
       }
     }

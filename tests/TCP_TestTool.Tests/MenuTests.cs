@@ -36,6 +36,15 @@ namespace TCP_TestTool.Tests {
         Assert.Equal("second", Clipboard.GetText());
         app.Get<ToolStripMenuItem>("cutToolStripMenuItem").PerformClick();
         Assert.Equal(new[] { "first" }, log.Items.Cast<string>());
+
+        // A pasted entry shorter than a log prefix can be selected.
+        app.Form.ActiveControl = from;
+        from.Select(0, 2);
+        app.Get<ToolStripMenuItem>("copyToolStripMenuItem").PerformClick();
+        app.Form.ActiveControl = log;
+        paste.PerformClick();
+        log.SelectedIndex = 1;
+        Assert.Equal(new[] { "first", "wo" }, log.Items.Cast<string>());
       }
     }
 

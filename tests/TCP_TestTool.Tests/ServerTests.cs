@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -52,6 +53,30 @@ namespace TCP_TestTool.Tests {
           Assert.True(App.Until(() => list.Items.Count == 1));
           Assert.Equal("{2} " + App.Name(b), list.Items[0]);
           Assert.Equal("Current connections 1/250", app.Text("fraCurrentConnections"));
+          // A reset connection is reported and its slot freed. While that report is open another peer
+          // connects: the list update completes (it selects the newest entry) without the reset one.
+          app.Answer = DialogResult.None;
+          b.LingerState = new LingerOption(true, 0);
+          b.Close();
+          Socket c = null;
+          bool listed = false;
+          int ticks = 0;
+          Timer connect = new Timer { Interval = 50 };
+          connect.Tick += (s, e) => {
+            if (c == null && app.Dialogs.Count > 1)
+              c = App.Peer(12345);
+            else if (c != null && (string)list.SelectedItem == "{1} " + App.Name(c))
+              listed = true;
+            if (listed || ++ticks > 100)
+              app.Answer = DialogResult.OK;
+          };
+          connect.Start();
+          Assert.True(App.Until(() => app.Answer == DialogResult.OK && app.Get<Socket[]>("tcpServer")[2] == null));
+          connect.Dispose();
+          Assert.True(listed);
+          Assert.Equal(new[] { "{1} " + App.Name(c) }, list.Items.Cast<string>());
+          Assert.StartsWith("Server Receive Callback Error!", app.Dialogs[1]);
+          c.Close();
         }
       }
     }
