@@ -182,7 +182,7 @@ namespace TCP_TestTool {
       UpdateStatusBar();
       ServerUpdateStatusBar();
       // The About dialog is shown modally from the constructor, before the main form appears.
-      aboutDlg = new SCT_Tools.About((SCTApp)this);
+      aboutDlg = new SCT_Tools.About(this);
       aboutDlg.ShowDialog(this);
     }
 
